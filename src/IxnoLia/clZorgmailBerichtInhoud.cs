@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+using ScriptaUtil;
+using zorgmail;
+
+
+
+namespace IxnoLia
+{
+}
