@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -26,6 +27,7 @@ namespace IxnoLia
         public static string ComposeZorgmail(int AfzenderOrganisatie, int Patient, int Ontvanger, int Ondertekenaar, int ZorgMailNummer, string Subject, string Inhoud)
         {
             MEDVRI_1 ZorgMailBericht = new MEDVRI_1();
+            clZorgmailBerichtInhoud.pubFoutmeldingen.Clear();
 
             if (!clZorgmailBerichtInhoud.ZorgMailEmail(ref ZorgMailBericht, Subject)) return ("Foutmelding 1");
             if (!clZorgmailBerichtInhoud.ZorgMailHeader(ref ZorgMailBericht, ZorgMailNummer)) return ("Foutmelding 2");
@@ -55,10 +57,10 @@ namespace IxnoLia
                 XMLToSend = sw.ToString();
             }
             // The serializer writes through a StringWriter, so the XML declaration says utf-16.
-            // This replacement makes the declaration read utf-8 before Base64 encoding. It also
-            // changes every other occurrence of "utf-16" in the text, including any inside the
-            // subject or body.
-            return ScriptaUtil.clXML.Base64Encode(XMLToSend.Replace("utf-16", "utf-8"));
+            // This replacement makes the declaration read utf-8 before Base64 encoding. Only the
+            // declaration is changed, so "utf-16" in the subject or body stays as it is.
+            int EindeDeclaratie = XMLToSend.IndexOf("?>");
+            return ScriptaUtil.clXML.Base64Encode(XMLToSend.Substring(0, EindeDeclaratie).Replace("utf-16", "utf-8") + XMLToSend.Substring(EindeDeclaratie));
 
         }
 
@@ -75,8 +77,8 @@ namespace IxnoLia
             // characters.
             if(EncodedBericht.Substring(0, 11) == "Foutmelding")
             {
-                // Only the first collected message is shown. The list is static and shared by
-                // every call in the process.
+                // Only the first collected message is shown. ComposeZorgmail clears the list when
+                // it starts, so the message is this call's.
                 string FoutMelding = clZorgmailBerichtInhoud.pubFoutmeldingen.Count > 0 ? clZorgmailBerichtInhoud.pubFoutmeldingen[0] : "";
                 ScriptaMessageBoxNew.Show("Fout in samenstellen Zorgmail bericht: " + EncodedBericht + "\r\n" + FoutMelding + "\r\nVerzending bericht afgebroken, waarschuw Voorbeeldsoft Helpdesk");
                 return false;
@@ -91,7 +93,7 @@ namespace IxnoLia
             await ScriptaMySql.RunSQLAsync("Update BS" + Program.VestigingString +"Zorgmailtjes set MessageContentEncoded = '" + EncodedBericht + "' where MessageID = " + MessageID);
             // The relay is addressed only by message id and practice string, so it must read the
             // message from the rows written just above.
-            string page = "https://webservice.zorgrelay.example/zorgmail/versturen.php?id=" + MessageID + "&vestiging=" + Program.VestigingString ;
+            string page = ConfigurationManager.AppSettings["ZorgmailRelay"] + "?id=" + MessageID + "&vestiging=" + Program.VestigingString ;
             var w = new WebClient();
             string ZorgMailAntwoord = w.DownloadString(page);
 
@@ -200,12 +202,12 @@ namespace IxnoLia
             pubDebugmeldingen.Add("Ontvanger: " + pubOntvanger + " met succes aan zorgmailbericht gekoppeld");
 
             // The sender organisation is looked up from the signer's record, not from pubAfzender.
-            // pubAfzender appears only in the log line.
+            // pubAfzender goes into the envelope as the sender number when the message is sent.
             if (!clZorgmailBerichtInhoud.ZorgMailAfzenderIdentificatie(ref ZorgMailBericht, pubOndertekenaar)) { pubFoutmeldingen.Add("Niet gelukt om afzender gegevens (inclusief ondertekenaar) aan zorgmailbericht te koppelen");return false;}
             pubDebugmeldingen.Add("Afzender: " + pubAfzender + " met succes aan zorgmailbericht gekoppeld");
             pubDebugmeldingen.Add("Ondertekenaar: " + pubOndertekenaar + " met succes aan zorgmailbericht gekoppeld");
 
-            return true;
+            return await clZorgmail.VerstuurZorgMailBericht(pubAfzender, pubOndertekenaar, 0, pubOntvanger, pubBerichtnummer.ToString(), pubSubject, pubInhoud);
         }
 
 
@@ -213,7 +215,8 @@ namespace IxnoLia
     }
 
     /// <summary>
-    /// The message lists are static, so entries from every call accumulate in the same lists.
+    /// The message lists are static. ComposeZorgmail clears pubFoutmeldingen when it starts;
+    /// other entries accumulate in the same lists.
     /// </summary>
     public static class clZorgmailBerichtInhoud
     {

@@ -40,7 +40,7 @@ namespace IxnoLia.Tests
         [Fact]
         public void ComposeZorgmail_GeeftBase64VanHetBericht()
         {
-            XmlDocument bericht = Decodeer(clZorgmail.ComposeZorgmail(77, 9001, 9001, 9001, 4242, "Verwijzing", "Inhoud van de brief"));
+            XmlDocument bericht = Decodeer(clZorgmail.ComposeZorgmail(77, 9001, 9001, 9001, 4242, "Verwijzing utf-16", "Inhoud van de brief"));
             Func<string, string> waarde = pad => bericht.SelectSingleNode("/MEDVRI_1/" + pad)?.InnerText;
 
             Assert.Equal("77", waarde("envelope/envelope.senderidentifier"));
@@ -60,7 +60,7 @@ namespace IxnoLia.Tests
             Assert.Equal("Jansen", waarde("patientidentificatie/patientidentificatie.patientnaam/patientnaam.achternaam"));
             Assert.Equal("JP", waarde("patientidentificatie/patientidentificatie.patientnaam/patientnaam.voorletters"));
             Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), waarde("datumtijd"));
-            Assert.Equal("Verwijzing", waarde("email/email.subject"));
+            Assert.Equal("Verwijzing utf-16", waarde("email/email.subject"));
             Assert.Equal("Inhoud van de brief", waarde("notitie"));
         }
 
@@ -84,6 +84,10 @@ namespace IxnoLia.Tests
             Assert.Contains("Afzenderinstellingsnaam niet gevuld bij afzender 9005", clZorgmailBerichtInhoud.pubFoutmeldingen);
 
             Assert.Equal("Foutmelding 6 (Patientgegevens)", clZorgmail.ComposeZorgmail(77, 9099, 9001, 9001, 1, "Onderwerp", ""));
+
+            // After a failed compose, a good one leaves no reason behind.
+            Decodeer(clZorgmail.ComposeZorgmail(77, 9001, 9001, 9001, 1, "Onderwerp", ""));
+            Assert.Empty(clZorgmailBerichtInhoud.pubFoutmeldingen);
         }
     }
 }
