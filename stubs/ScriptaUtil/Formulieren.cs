@@ -87,6 +87,8 @@ namespace ScriptaUtil
             knScriptaNieuw.Click += (sender, e) => Nieuw();
             knScriptaVervers.Click += async (sender, e) => await VulDGVAsync();
             knScriptaSluiten.Click += (sender, e) => Sluiten();
+            // The grid fills the form below the buttons, however the derived form sized it.
+            Load += (sender, e) => dgvSelect.SetBounds(0, 60, ClientSize.Width, ClientSize.Height - 60);
             Load += async (sender, e) => await VulDGVAsync();
         }
 
