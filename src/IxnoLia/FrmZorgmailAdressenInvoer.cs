@@ -107,11 +107,10 @@ namespace IxnoLia
                 // Places the menu at three quarters of the grid width. For example, Left 10 and
                 // Width 800 give 610.
                 int RechterX = this.Controls["dgvSelect"].Left + (int)(this.Controls["dgvSelect"].Width * 0.75);
-                // Estimates the clicked row's position from the height of row 0, so all rows are
-                // taken as equally high. For example, Top 40, row 3 and height 22 give 40 + 50 +
-                // 66 = 156.
-                int BovenY = this.Controls["dgvSelect"].Top + 50 + e.RowIndex * dgvSelect.Rows[0].Height;
-                refmenuStrip.Show(RechterX, BovenY);
+                // Just below the clicked row as it is shown now, so scrolling is taken into account.
+                // Both are in the form's coordinates.
+                int BovenY = this.Controls["dgvSelect"].Top + dgvSelect.GetRowDisplayRectangle(e.RowIndex, false).Bottom;
+                refmenuStrip.Show(this, RechterX, BovenY);
             }
         }
         private void mergeHuisartsen(object sender, EventArgs e)
@@ -123,6 +122,10 @@ namespace IxnoLia
 
         protected override async void Nieuw()
         {
+            // No second click on either add button can add the address again while the number is
+            // being drawn.
+            knScriptaNieuw.Enabled = false;
+            knToevoegen.Enabled = false;
             int adresnummer = Convert.ToInt32(pubdtZorgmailAdres.Rows[0]["ID"]);
             // The new practitioner number comes from the system table entry "HuisArts volgnummer".
             // The form closes only after this await has returned.

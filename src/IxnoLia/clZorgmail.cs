@@ -95,7 +95,11 @@ namespace IxnoLia
             // message from the rows written just above.
             string page = ConfigurationManager.AppSettings["ZorgmailRelay"] + "?id=" + MessageID + "&vestiging=" + Program.VestigingString ;
             var w = new WebClient();
-            string ZorgMailAntwoord = w.DownloadString(page);
+            string ZorgMailAntwoord;
+            // An unreachable relay or an HTTP error gives its error text as the answer. That text
+            // has no status code, so the message is recorded below as not sent.
+            try { ZorgMailAntwoord = w.DownloadString(page); }
+            catch (WebException ex) { ZorgMailAntwoord = ex.Message; }
 
             try
             {
@@ -109,14 +113,16 @@ namespace IxnoLia
             }
             catch
             {
-                string Loginstatuscode = ZorgMailAntwoord.Substring(ZorgMailAntwoord.IndexOf("Status code"), 15);
+                // Without the marker, or with too few characters after it, the status code is
+                // unknown and the message is not sent. MessageResponse keeps the whole answer.
+                string Loginstatuscode = "onbekend";
                 try
                 {
                     ScriptaMessageBoxNew.Show("Zorgmail niet verstuurd, status code: " + Loginstatuscode);
                 }
                 catch { }
-                clAsync.FireAndForget(ScriptaMySql.RunSQLAsync("update BS" + Program.VestigingString +"Zorgmailtjes set ZorgmailAntwoord = '" + EscapeSql(Loginstatuscode) + "', MessageSent = true, MessageResponse = \"" + EscapeSql(ZorgMailAntwoord.Replace("\"", "'")) + "\" where MessageID = " + MessageID));
-                
+                clAsync.FireAndForget(ScriptaMySql.RunSQLAsync("update BS" + Program.VestigingString +"Zorgmailtjes set ZorgmailAntwoord = '" + EscapeSql(Loginstatuscode) + "', MessageSent = false, MessageResponse = \"" + EscapeSql(ZorgMailAntwoord.Replace("\"", "'")) + "\" where MessageID = " + MessageID));
+                return false;
             }
             return true;
         }
@@ -286,7 +292,9 @@ namespace IxnoLia
         }
         public static bool ZorgmailEnvelope(ref MEDVRI_1 ZorgMailBericht, int AfzenderNummer, int OntvangerNummer, int BerichtNummer)
         {
-            bool testberichten = true;
+            // Messages are flagged as test messages only when the setting ZorgmailTestberichten
+            // is "true".
+            bool testberichten = ConfigurationManager.AppSettings["ZorgmailTestberichten"] == "true";
 
             envelope envelope = new envelope();
 
@@ -511,7 +519,8 @@ namespace IxnoLia
             }
 
             patientidentificatiegeboortedatum DatumGeboorte = new patientidentificatiegeboortedatum();
-            // Convert.ToDateTime throws if the birth date is DBNull or not parseable.
+            // A patient without a birth date fails like an unknown patient.
+            if (dtPatient.Rows[0]["PatientGeboorteDatum"] == DBNull.Value) { return false; }
             DateTime datumgeboorte = Convert.ToDateTime(dtPatient.Rows[0]["PatientGeboorteDatum"]);
             DatumGeboorte.Text = new string[] { datumgeboorte.ToString("yyyy-MM-dd") };
             Identificatie.patientidentificatiegeboortedatum = DatumGeboorte;

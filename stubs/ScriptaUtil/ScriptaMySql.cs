@@ -23,14 +23,18 @@ namespace ScriptaUtil
             return dtResultaat;
         }
 
+        /// <summary>
+        /// Goes on without the caller's thread, so a write that nobody awaits also lands after a
+        /// message box on that thread has closed.
+        /// </summary>
         public static async Task RunSQLAsync(string pubSQL)
         {
             using (MySqlConnection Verbinding = new MySqlConnection(ScriptaMySql.Verbinding))
             {
-                await Verbinding.OpenAsync();
+                await Verbinding.OpenAsync().ConfigureAwait(false);
                 using (MySqlCommand Opdracht = new MySqlCommand(pubSQL, Verbinding))
                 {
-                    await Opdracht.ExecuteNonQueryAsync();
+                    await Opdracht.ExecuteNonQueryAsync().ConfigureAwait(false);
                 }
             }
         }

@@ -1,13 +1,17 @@
 using System;
 using System.Data;
+using System.IO;
+using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 
 namespace IxnoLia.Tests
 {
     /// <summary>
-    /// Sending through the relay stand-in: signer, sender and address-book row 9201; message 9201
-    /// and the messages that Verstuur numbers.
+    /// Sending through the relay stand-in: signer, sender and address-book row 9201; messages 9201
+    /// and 9202 and the messages that Verstuur numbers.
     /// </summary>
     public class VerzendTests : IDisposable
     {
@@ -55,6 +59,35 @@ namespace IxnoLia.Tests
             Assert.Equal("Status code 200", bericht["ZorgmailAntwoord"]);
             Assert.Equal(true, bericht["MessageSent"]);
             Assert.StartsWith("Status code 200", bericht["MessageResponse"].ToString());
+        }
+
+        [Fact]
+        public void VerstuurZorgMailBericht_ZonderRelayNietVerstuurd()
+        {
+            // In a domain of its own, whose relay setting points at a port where nothing listens.
+            string instellingen = Path.GetTempFileName();
+            File.WriteAllText(instellingen, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Replace(":8089/", ":1/"));
+            AppDomain domein = AppDomain.CreateDomain("Zonder relay", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = instellingen });
+            Verzender verzender = (Verzender)domein.CreateInstanceAndUnwrap(typeof(Verzender).Assembly.FullName, typeof(Verzender).FullName);
+            Assert.False(verzender.Verstuur());
+            File.Delete(instellingen);
+
+            DataRow bericht = Beantwoord(9202);
+            Assert.Equal("onbekend", bericht["ZorgmailAntwoord"]);
+            Assert.Equal(false, bericht["MessageSent"]);
+        }
+
+        /// <summary>
+        /// Sends message 9202 in the domain it is made in.
+        /// </summary>
+        public class Verzender : MarshalByRefObject
+        {
+            public bool Verstuur()
+            {
+                // Closes the message box that says the message was not sent.
+                new Thread(() => { while (Application.OpenForms.Count == 0) Thread.Sleep(50); Form melding = Application.OpenForms.Cast<Form>().First(); melding.BeginInvoke(new Action(melding.Close)); }) { IsBackground = true }.Start();
+                return clZorgmail.VerstuurZorgMailBericht(77, 9201, 0, 9201, "9202", "Onderwerp", "Inhoud").GetAwaiter().GetResult();
+            }
         }
 
         [Fact]

@@ -45,6 +45,7 @@ namespace IxnoLia.Tests
 
             Assert.Equal("77", waarde("envelope/envelope.senderidentifier"));
             Assert.Equal("9001", waarde("envelope/envelope.recipientidentifier"));
+            Assert.Equal("No", waarde("envelope/envelope.testindicator"));
             Assert.Equal("4242", waarde("envelope/envelope.controlreference"));
             Assert.Equal("4242", waarde("header/header.reference"));
             Assert.Equal("Praktijk Test", waarde("afzender/afzender.instellingsnaam"));
