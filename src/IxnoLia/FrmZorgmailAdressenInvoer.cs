@@ -153,7 +153,7 @@ namespace IxnoLia
             WindowState = FormWindowState.Maximized;
         }
 
-        private void ScriptaButton1_Click(object sender, EventArgs e)
+        private void knSluitknop_Click(object sender, EventArgs e)
         {
             Close();
         }

@@ -62,7 +62,7 @@ namespace IxnoLia
             this.knSluitknop.TabIndex = 5;
             this.knSluitknop.Text = "&x";
             this.knSluitknop.UseVisualStyleBackColor = true;
-            this.knSluitknop.Click += new System.EventHandler(this.ScriptaButton1_Click);
+            this.knSluitknop.Click += new System.EventHandler(this.knSluitknop_Click);
             // 
             // knToevoegen
             // 
