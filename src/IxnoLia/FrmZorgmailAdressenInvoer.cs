@@ -106,10 +106,10 @@ namespace IxnoLia
                 refmenuStrip.Items.Add(refContextMenuItem1);
                 // Places the menu at three quarters of the grid width. For example, Left 10 and
                 // Width 800 give 610.
-                int RechterX = this.Controls["dgvSelect"].Left + (int)(this.Controls["dgvSelect"].Width * 0.75);
+                int RechterX = dgvSelect.Left + (int)(dgvSelect.Width * 0.75);
                 // Just below the clicked row as it is shown now, so scrolling is taken into account.
                 // Both are in the form's coordinates.
-                int BovenY = this.Controls["dgvSelect"].Top + dgvSelect.GetRowDisplayRectangle(e.RowIndex, false).Bottom;
+                int BovenY = dgvSelect.Top + dgvSelect.GetRowDisplayRectangle(e.RowIndex, false).Bottom;
                 refmenuStrip.Show(this, RechterX, BovenY);
             }
         }

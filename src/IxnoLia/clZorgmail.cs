@@ -161,7 +161,7 @@ namespace IxnoLia
         /// </summary>
         private static string EscapeSql(object Waarde)
         {
-            string Tekst = Convert.ToString(Waarde) ?? "";
+            string Tekst = Convert.ToString(Waarde);
             return Tekst.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\"", "\\\"");
         }
     }
@@ -299,12 +299,8 @@ namespace IxnoLia
             envelope envelope = new envelope();
 
 
-            envelopeEnvelopeedisyntax EnvE;
-            EnvE = envelopeEnvelopeedisyntax.EDIFACT;
-            envelope.envelopeedisyntax = EnvE;
-            envelopeEnvelopelastofinterchange EnvL;
-            EnvL = envelopeEnvelopelastofinterchange.Yes;
-            envelope.envelopelastofinterchange = EnvL;
+            envelope.envelopeedisyntax = envelopeEnvelopeedisyntax.EDIFACT;
+            envelope.envelopelastofinterchange = envelopeEnvelopelastofinterchange.Yes;
             envelopeEnvelopetestindicator EnvT;
             EnvT = envelopeEnvelopetestindicator.No;
 
@@ -437,7 +433,7 @@ namespace IxnoLia
 
 
             Telefoonnummer.Text = new string[] { dtAfzender.Rows[0]["ZorgmailAfzenderTelefoon"].ToString() };
-            if (Telefoonnummer.Text[0].ToString() != "")
+            if (Telefoonnummer.Text[0] != "")
             {
                 afzender.afzendertelefoonnummer = Telefoonnummer;
             }
@@ -488,7 +484,7 @@ namespace IxnoLia
 
         public static bool ZorgMailPatientIdentificatie(ref MEDVRI_1 ZorgMailBericht, int PatientNummer)
         {
-            DataTable dtPatient = new DataTable();
+            DataTable dtPatient;
             // 0 or -1 means no patient. The method succeeds without adding a patient element.
             if(PatientNummer == 0 || PatientNummer == -1) { return true; } //Als er geen patient is, hoeft er geen patientidentificatie plaats te vinden
 
@@ -499,10 +495,8 @@ namespace IxnoLia
 
             patientidentificatie Identificatie = new patientidentificatie();
 
-            patientidentificatiePatientidentificatiegeslacht Geslacht;
             // The sex is always set to Man, whatever the patient record holds.
-            Geslacht = patientidentificatiePatientidentificatiegeslacht.Man;
-            Identificatie.patientidentificatiegeslacht = Geslacht;
+            Identificatie.patientidentificatiegeslacht = patientidentificatiePatientidentificatiegeslacht.Man;
 
             patientidentificatieidentificatienummer1 IdentificatieNummer1 = new patientidentificatieidentificatienummer1();
             IdentificatieNummer1.Text = new string[] { PatientNummer.ToString() };
