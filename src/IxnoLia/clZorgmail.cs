@@ -327,14 +327,7 @@ namespace IxnoLia
             envelope.envelopedatetimeofpreparation = Datum;
 
             enveloperecipientidentifier ontvanger = new enveloperecipientidentifier();
-            if (testberichten)
-            {
-                ontvanger.Text = new string[] { OntvangerNummer.ToString() };
-            }
-            else
-            {
-                ontvanger.Text = new string[] { OntvangerNummer.ToString() };
-            }
+            ontvanger.Text = new string[] { OntvangerNummer.ToString() };
 
             envelope.enveloperecipientidentifier = ontvanger;
 
