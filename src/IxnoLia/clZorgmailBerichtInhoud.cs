@@ -1,9 +1,0 @@
-using System.Windows.Forms;
-using ScriptaUtil;
-using zorgmail;
-
-
-
-namespace IxnoLia
-{
-}
