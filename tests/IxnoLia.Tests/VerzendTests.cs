@@ -69,8 +69,10 @@ namespace IxnoLia.Tests
             File.WriteAllText(instellingen, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Replace(":8089/", ":1/"));
             AppDomain domein = AppDomain.CreateDomain("Zonder relay", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = instellingen });
             Verzender verzender = (Verzender)domein.CreateInstanceAndUnwrap(typeof(Verzender).Assembly.FullName, typeof(Verzender).FullName);
-            Assert.False(verzender.Verstuur());
+            bool verstuurd = verzender.Verstuur();
+            AppDomain.Unload(domein);
             File.Delete(instellingen);
+            Assert.False(verstuurd);
 
             DataRow bericht = Beantwoord(9202);
             Assert.Equal("onbekend", bericht["ZorgmailAntwoord"]);
